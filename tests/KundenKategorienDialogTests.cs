@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Linq;
@@ -33,11 +32,6 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
         private static string[] Names(KundenKategorienViewModel content)
         {
             return content.ListViewModel.Rows.Select(r => r.Name).ToArray();
-        }
-
-        private string[] Stored()
-        {
-            return Names(Open());
         }
 
         private KundenKategorienViewModel Seed(params string[] names)
@@ -74,7 +68,7 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
             Assert.Equal(new[] { "A", "B" }, Names(content));
             content.ListViewModel.Rows[0].Name = "C";
             _dialog.DialogCommands.Single(c => c.Caption == "OK").Command.Execute(null);
-            Assert.Equal(new[] { "C", "B" }, Stored());
+            Assert.Equal(new[] { "C", "B" }, Names(Open()));
         }
 
         [Fact]
@@ -85,7 +79,7 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
             Assert.True(_dialog.SaveChanges());
             content.ListViewModel.Rows[0].Name = "A";
             content.Commands.SaveKundenKategorieCommand.Execute(null);
-            Assert.Equal(new[] { "B" }, Stored());
+            Assert.Equal(new[] { "B" }, Names(Open()));
         }
 
         [Fact]
@@ -95,14 +89,14 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
             var rows = content.ListViewModel.Rows;
             var delete = content.Commands.DeleteKundenKategorienCommand;
             Assert.False(delete.CanExecute(null));
-            Assert.False(delete.CanExecute(new List<KundenKategorieItemViewModel>()));
+            Assert.False(delete.CanExecute(new KundenKategorieItemViewModel[0]));
             delete.Execute(new[] { rows[0], rows[2] });
             content.Commands.AddKundenKategorieCommand.Execute(null);
             rows.Last().Name = "X";
             delete.Execute(new[] { rows.Last() });
             Assert.Equal(new[] { "B" }, Names(content));
             content.Commands.SaveKundenKategorieCommand.Execute(null);
-            Assert.Equal(new[] { "B" }, Stored());
+            Assert.Equal(new[] { "B" }, Names(Open()));
         }
 
         [Fact]
@@ -114,7 +108,7 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
             _dialog.DialogCommands.Single(c => c.Caption == "Abbrechen").Command?.Execute(null);
             _dialog.InitializeContent();
             Assert.Equal(new[] { "A" }, Names(content));
-            Assert.Equal(new[] { "A" }, Stored());
+            Assert.Equal(new[] { "A" }, Names(Open()));
         }
 
         [Fact]
@@ -124,7 +118,7 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
             content.ListViewModel.Rows[0].Name = "C";
             content.ListViewModel.Rows[1].Name = null;
             Assert.False(_dialog.SaveChanges());
-            Assert.Equal(new[] { "A", "B" }, Stored());
+            Assert.Equal(new[] { "A", "B" }, Names(Open()));
         }
     }
 }

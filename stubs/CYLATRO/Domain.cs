@@ -1,5 +1,4 @@
 // Stand-in for the domain assembly: the guide's links and the customer category with its change-tracking model.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +12,7 @@ namespace CYLATRO.Domain.Wawi
 
         public static string GetDocumentationLink(string topic)
         {
-            return BaseAddress + Uri.EscapeDataString(topic);
+            return BaseAddress + topic;
         }
     }
 }

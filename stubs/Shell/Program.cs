@@ -1,6 +1,5 @@
 // Stand-in for the program's shell: loads the module, shows its dialog on the console and takes typed commands.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reflection;
@@ -71,7 +70,7 @@ namespace CYLATRO.Shell
                 }
                 else if (words[0] == "delete")
                 {
-                    List<KundenKategorieItemViewModel> selection = words.Skip(1).Select(w => rows[int.Parse(w) - 1]).ToList();
+                    var selection = words.Skip(1).Select(w => rows[int.Parse(w) - 1]).ToList();
                     if (content.Commands.DeleteKundenKategorienCommand.CanExecute(selection))
                     {
                         content.Commands.DeleteKundenKategorienCommand.Execute(selection);
