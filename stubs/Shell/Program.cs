@@ -40,10 +40,11 @@ namespace CYLATRO.Shell
             var columns = typeof(KundenKategorieItemViewModel).GetProperties()
                 .Where(p => p.GetCustomAttribute<ListViewColumnSettingsAttribute>()?.Visible == true)
                 .OrderBy(p => p.GetCustomAttribute<ListViewColumnSettingsAttribute>().Position).ToList();
+            var title = "Nr | " + string.Join(" | ", columns.Select(p => p.GetCustomAttribute<DisplayAttribute>().GetName()));
             string line;
             do
             {
-                Console.WriteLine("Nr | " + string.Join(" | ", columns.Select(p => p.GetCustomAttribute<DisplayAttribute>().GetName())));
+                Console.WriteLine(title);
                 for (int i = 0; i < rows.Count; i++)
                 {
                     Console.WriteLine((i + 1) + " | " + string.Join(" | ", columns.Select(p => p.GetValue(rows[i]))));
