@@ -35,14 +35,17 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Presentation
         }
 
         /// <summary>
-        /// Saves the recorded changes, then reloads from the gateway. The refresh happens even when
-        /// saving fails, so unsaved edits are lost then too.
+        /// Saves the recorded changes, then reloads from the gateway. When saving fails, nothing is
+        /// reloaded, so the unsaved edits stay in the grid.
         /// </summary>
         public bool SaveChanges()
         {
             // Depends on a refresh having run first; before OnInitialize the model is still null.
             bool result = _dataGateway.Save(_kundenKategorienModel.GetChanges());
-            _listViewController.RefreshData();
+            if (result)
+            {
+                _listViewController.RefreshData();
+            }
             return result;
         }
 

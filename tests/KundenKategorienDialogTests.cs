@@ -112,12 +112,13 @@ namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Tests
         }
 
         [Fact]
-        public void RefusedSave_ReturnsFalse_AndWritesNothing()
+        public void RefusedSave_ReturnsFalse_WritesNothing_AndKeepsEdits()
         {
             var content = Seed("A", "B");
             content.ListViewModel.Rows[0].Name = "C";
             content.ListViewModel.Rows[1].Name = null;
             Assert.False(_dialog.SaveChanges());
+            Assert.Equal(new[] { "C", null }, Names(content));
             Assert.Equal(new[] { "A", "B" }, Names(Open()));
         }
     }

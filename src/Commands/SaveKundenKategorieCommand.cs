@@ -3,7 +3,7 @@ using CYLATRO.Mvvm.Command;
 namespace CYLATRO.Wawi.Stammdaten.KundenKategorien.Presentation.Commands
 {
     /// <summary>
-    /// Saves through the controller, which then reloads the list; the save result is discarded.
+    /// Saves through the controller, which reloads the list after a successful save; the result is discarded.
     /// </summary>
     public class SaveKundenKategorieCommand : CommandBase
     {
